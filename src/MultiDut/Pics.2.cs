@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 namespace MultiDut {
-    class Pics {
+    partial class Pics {
         /// <summary>
         /// Draws the test-set banner, the numbered port row and one green block per device spanning
         /// its assigned consecutive ports.

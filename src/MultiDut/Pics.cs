@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace MultiDut
 {
-    class Pics
+    partial class Pics
     {
         static public void DrawPics(Control ctrl, Graphics carrier, GroupItem item)
         {

@@ -113,6 +113,7 @@ namespace MultiDut
             this.m_cmbBalType.DataBindings.Add("Text", m_item, "BalancedType");
             BuildSparaList();
             BuildBalancedList();
+            m_pictBox.Invalidate();   //redraw
         }
 
         private void BuildSparaList()
@@ -341,6 +342,7 @@ namespace MultiDut
             m_item.DutPorts = m_numDutPorts.Value;
             BuildSparaList();
             BuildBalancedList();
+            m_pictBox.Invalidate();   //redraw
         }
 
         private void m_numDutCount_ValueChanged(object sender, EventArgs e)
@@ -348,11 +350,13 @@ namespace MultiDut
             m_item.DutCount = m_numDutCount.Value;
             BuildSparaList();
             BuildBalancedList();
+            m_pictBox.Invalidate();   //redraw
         }
 
         private void m_numPortOffset_ValueChanged(object sender, EventArgs e)
         {
             m_item.PortOffset = m_numPortOffset.Value;
+            m_pictBox.Invalidate();   //redraw
         }
 
         private void m_txtStartFreq_Validated(object sender, EventArgs e)

@@ -79,7 +79,10 @@ namespace MultiDut
                 return;
             }
 
+            int index = m_listGroups.SelectedIndex;
             m_groups.RemoveAt(m_listGroups.SelectedIndex);
+            // Keep the selection on the same row; Mono clears it when the list changes.
+            m_listGroups.SelectedIndex = Math.Min(index, m_groups.Count - 1);
             BindItem(m_listGroups.SelectedIndex);
         }
 
@@ -289,7 +292,7 @@ namespace MultiDut
             List<string> list = new List<string>();
             for (int i = 0; i < m_item.Balanced.Count; i++)
             {
-                int index = m_listBalanced.FindString(m_item.Balanced[i]);
+                int index = m_listBalanced.FindStringExact(m_item.Balanced[i]);
                 if (index >= 0)
                 {
                     m_listBalanced.SetSelected(index, true);

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,7 +11,7 @@ namespace MultiDut.Tests
             using (var h = new FormHarness())
             {
                 Assert.Contains(":SYSTem:CAPability:HARDware:PORT:COUNt?", h.TakeLines());
-                Assert.Equal(new[] { "Group #1" }, h.Find<ListBox>("m_listGroups").Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal(new[] { "Group #1" }, h.Items("m_listGroups"));
                 Assert.Equal(16, h.Find<NumericUpDown>("m_numDutPorts").Maximum);
                 Assert.Equal(16, h.Find<NumericUpDown>("m_numDutCount").Maximum);
                 Assert.Equal(15, h.Find<NumericUpDown>("m_numPortOffset").Maximum);

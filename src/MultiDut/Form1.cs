@@ -116,7 +116,6 @@ namespace MultiDut
             this.m_cmbBalType.DataBindings.Add("Text", m_item, "BalancedType");
             BuildSparaList();
             BuildBalancedList();
-            m_pictBox.Invalidate();   //redraw
         }
 
         private void BuildSparaList()

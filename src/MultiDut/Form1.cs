@@ -68,8 +68,11 @@ namespace MultiDut
 
         private void m_btnGroupAdd_Click(object sender, EventArgs e)
         {
+            int index = m_listGroups.SelectedIndex;
             m_groups.Add(new GroupItem("Group #" + m_groupId, m_maxPort));
             m_groupId++;
+            // Keep the shown group selected; Mono clears the selection when the list changes.
+            m_listGroups.SelectedIndex = index;
         }
 
         private void m_btnGroupDelete_Click(object sender, EventArgs e)
@@ -105,15 +108,15 @@ namespace MultiDut
             this.m_txtIFBW.DataBindings.Clear();
             m_cmbBalType.DataBindings.Clear();
 
-            m_grpGroupItem.DataBindings.Add("Text", m_item, "LabelName");
-            this.m_numDutPorts.DataBindings.Add("Value", m_item, "DutPorts");
-            this.m_numDutCount.DataBindings.Add("Value", m_item, "DutCount");
-            this.m_numPortOffset.DataBindings.Add("Value", m_item, "PortOffset");
-            this.m_txtStartFreq.DataBindings.Add("Text", m_item, "StartFreq");
-            this.m_txtStopFreq.DataBindings.Add("Text", m_item, "StopFreq");
-            this.m_txtPoints.DataBindings.Add("Text", m_item, "Points");
-            this.m_txtIFBW.DataBindings.Add("Text", m_item, "IFBW");
-            this.m_cmbBalType.DataBindings.Add("Text", m_item, "BalancedType");
+            m_grpGroupItem.DataBindings.Add("Text", m_item, "LabelName", false, DataSourceUpdateMode.Never);
+            this.m_numDutPorts.DataBindings.Add("Value", m_item, "DutPorts", false, DataSourceUpdateMode.Never);
+            this.m_numDutCount.DataBindings.Add("Value", m_item, "DutCount", false, DataSourceUpdateMode.Never);
+            this.m_numPortOffset.DataBindings.Add("Value", m_item, "PortOffset", false, DataSourceUpdateMode.Never);
+            this.m_txtStartFreq.DataBindings.Add("Text", m_item, "StartFreq", false, DataSourceUpdateMode.Never);
+            this.m_txtStopFreq.DataBindings.Add("Text", m_item, "StopFreq", false, DataSourceUpdateMode.Never);
+            this.m_txtPoints.DataBindings.Add("Text", m_item, "Points", false, DataSourceUpdateMode.Never);
+            this.m_txtIFBW.DataBindings.Add("Text", m_item, "IFBW", false, DataSourceUpdateMode.Never);
+            this.m_cmbBalType.DataBindings.Add("Text", m_item, "BalancedType", false, DataSourceUpdateMode.Never);
             BuildSparaList();
             BuildBalancedList();
         }

@@ -59,6 +59,40 @@ namespace MultiDut.Tests
             }
         }
 
+        /// <summary>Draws a group with Pics' layout for any control, on a control the picture's size.</summary>
+        static Bitmap DrawForControl(decimal dutPorts, decimal dutCount)
+        {
+            var item = new GroupItem("g", 16);
+            item.DutPorts = dutPorts;
+            item.DutCount = dutCount;
+            var control = new Panel { Size = new Size(286, 105) };
+            var bmp = new Bitmap(control.Width, control.Height);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                Pics.DrawPics(control, g, item);
+            }
+            return bmp;
+        }
+
+        [Fact]
+        public void TheLayoutForAnyControlDrawsItsDutLabelsAndFitsManyPorts()
+        {
+            Bitmap bmp = DrawForControl(1, 1);
+            bool label = false;    // the grey "DUT1", right of the port row's labels
+            for (int x = 130; x < bmp.Width; x++)
+            {
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    Color c = bmp.GetPixel(x, y);
+                    label |= c.R == c.G && c.G == c.B && c.R < 200;
+                }
+            }
+            Assert.True(label);
+
+            DrawForControl(4, 4);    // rows too short for a font of the rows' height
+        }
+
         [Fact]
         public void ACountThatNoLongerFitsShrinksTheOther()
         {

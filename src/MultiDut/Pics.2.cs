@@ -49,6 +49,7 @@ namespace MultiDut {
                 portIndex += (int)groupItem.DutPorts;
 
             }
+            font.Dispose();
 
         }
 

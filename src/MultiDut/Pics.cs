@@ -45,6 +45,8 @@ namespace MultiDut
             int scale = (dutCount >= 10) ? 2 : 1;
             int fontHeight = (portHeight*3/5) / scale;
             int fontWidth = (int)Math.Sqrt(portHeight * fontHeight);
+            fontHeight = Math.Max(fontHeight, 1);   // a font needs a size above zero
+            fontWidth = Math.Max(fontWidth, 1);
             Font dutNumFont = new Font("MS UI Gothic", fontWidth, FontStyle.Bold);
             Font portNumFont = new Font("MS UI Gothic", fontHeight, FontStyle.Bold);
             SolidBrush dutNumBrush = new SolidBrush(Color.Gray);
@@ -101,9 +103,9 @@ namespace MultiDut
                 if (WithinDisplayWindow(dut, port_len: portCount, dutPorts: portCount))
                 {
                     carrier.FillRectangle(whiteBrush, new Rectangle(leftX + dutWidth, labelY, labelWidth, dutHeight * portCount));
-                    carrier.DrawString("DUT" + (dut + 1), dutNumFont, dutNumBrush, new PointF((float)(leftX + dutWidth), labelY + ((portHeight * (spCount - 1)) - (fontWidth / 4))));
+                    carrier.DrawString("DUT" + (dut + 1), dutNumFont, dutNumBrush, new PointF((float)(leftX + dutWidth), labelY + ((portHeight * (portCount - 1)) - (fontWidth / 4))));
                     carrier.FillRectangle(whiteBrush, new Rectangle(rightX, labelY, labelWidth, dutHeight * portCount));
-                    carrier.DrawString("DUT" + (dut + 1), dutNumFont, dutNumBrush, new PointF((float)rightX, labelY + ((portHeight * (spCount - 1)) - (fontWidth / 4))));
+                    carrier.DrawString("DUT" + (dut + 1), dutNumFont, dutNumBrush, new PointF((float)rightX, labelY + ((portHeight * (portCount - 1)) - (fontWidth / 4))));
                 }
 
                 for (int port = 0; port < portCount; port++)

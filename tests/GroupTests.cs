@@ -6,7 +6,7 @@ namespace MultiDut.Tests
     public class GroupTests
     {
         [Fact]
-        public void J2_AddSelectAndDeleteGroups()
+        public void AddSelectAndDeleteGroups()
         {
             using (var h = new FormHarness())
             {

@@ -30,7 +30,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J3_LayoutIsDrawnOverThePortRowAndSent()
+        public void LayoutIsDrawnOverThePortRowAndSent()
         {
             using (var h = new FormHarness())
             {

@@ -17,7 +17,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J4_SParametersArePickedSelectedAllAndCleared()
+        public void SParametersArePickedSelectedAllAndCleared()
         {
             using (var h = new FormHarness())
             {
@@ -48,7 +48,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J5_BalancedParametersArePickedSelectedAllAndCleared()
+        public void BalancedParametersArePickedSelectedAllAndCleared()
         {
             using (var h = new FormHarness())
             {

@@ -25,7 +25,7 @@ namespace MultiDut.Tests
         };
 
         [Fact]
-        public void J6_StimulusEntriesAreSentFormatted()
+        public void StimulusEntriesAreSentFormatted()
         {
             using (var h = new FormHarness())
             {
@@ -42,7 +42,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J7_CouplingSwitchesAreSentAndParallelNeedsCoupling()
+        public void CouplingSwitchesAreSentAndParallelNeedsCoupling()
         {
             using (var h = new FormHarness())
             {
@@ -59,7 +59,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J8_SetupSendsThePlanAndTicksBothSwitches()
+        public void SetupSendsThePlanAndTicksBothSwitches()
         {
             using (var h = new FormHarness())
             {
@@ -96,7 +96,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J9_ExportWritesTheSetupToTheChosenFile()
+        public void ExportWritesTheSetupToTheChosenFile()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);

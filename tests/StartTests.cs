@@ -6,7 +6,7 @@ namespace MultiDut.Tests
     public class StartTests
     {
         [Fact]
-        public void J1_StartsThroughTheAnalyserAndLimitsToItsPorts()
+        public void StartsThroughTheAnalyserAndLimitsToItsPorts()
         {
             using (var h = new FormHarness())
             {
@@ -19,7 +19,7 @@ namespace MultiDut.Tests
         }
 
         [Fact]
-        public void J1_WithTheAnalyserAbsentFallsBackToTheConsoleWithEightPorts()
+        public void WithTheAnalyserAbsentFallsBackToTheConsoleWithEightPorts()
         {
             using (var h = new FormHarness(offline: true))
             {
